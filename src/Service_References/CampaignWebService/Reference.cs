@@ -210,19 +210,8 @@ namespace TestAPIApp {
 
     public class CampaignServiceClient : System.ServiceModel.ClientBase<CampaignService>, CampaignService {
         
-        public CampaignServiceClient() {
-        }
-        
-        public CampaignServiceClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        public CampaignServiceClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public CampaignServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
+        public CampaignServiceClient() : 
+                base(Common.GetBinding(), Common.GetEndpointAddress("CampaignService")) {
         }
         
         public CampaignServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 

@@ -141,19 +141,8 @@ namespace TestAPIApp {
 
     public class ReportServiceClient : System.ServiceModel.ClientBase<ReportService>, ReportService {
         
-        public ReportServiceClient() {
-        }
-        
-        public ReportServiceClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        public ReportServiceClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public ReportServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
+        public ReportServiceClient() : 
+                base(Common.GetBinding(), Common.GetEndpointAddress("ReportService")) {
         }
         
         public ReportServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Linq;
+using System.ServiceModel;
 
 namespace TestAPIApp
 {
@@ -134,6 +135,16 @@ namespace TestAPIApp
                 Month = date.Month,
                 Day = date.Day,
             };
+        }
+        public static BasicHttpBinding GetBinding()
+        {
+            var binding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly);
+            binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+            return binding;
+        }
+        public static EndpointAddress GetEndpointAddress(string serviceName)
+        {
+            return new EndpointAddress(ConfigurationManager.AppSettings["serviceurl"].TrimEnd('/') + "/" + serviceName + ".svc");
         }
         public static ContactDto GetContact(string name, string email)
         {

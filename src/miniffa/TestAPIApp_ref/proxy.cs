@@ -400,19 +400,8 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     public partial class OrganizationServiceClient : System.ServiceModel.ClientBase<OrganizationService>, OrganizationService {
         
-        public OrganizationServiceClient() {
-        }
-        
-        public OrganizationServiceClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        public OrganizationServiceClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public OrganizationServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
+        public OrganizationServiceClient() : 
+                base(Common.GetBinding(), Common.GetEndpointAddress("OrganizationService")) {
         }
         
         public OrganizationServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
