@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.Linq;
 using System.ServiceModel;
 
@@ -95,7 +96,7 @@ namespace TestAPIApp
             {
                 throw new ArgumentNullException(error);
             }
-            if (! DateTime.TryParse(value, out id))
+            if (! DateTime.TryParseExact(value, "d-M-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out id))
             {
                 throw new ArgumentException(error);
             }

@@ -864,8 +864,8 @@ namespace TestAPIApp
             password = Common.GetPassword(password);
             var devToken = Common.GetDevtoken(devtoken);
             var campaignIdGuid = Common.GetValidGuid(campaignId, "Invalid campaign id");
-            var validStartDate = Common.GetValidDate(startDate, "Invalid start date");
-            var validEndDate = Common.GetValidDate(endDate, "Invalid end date");
+            var validStartDate = startDate != null ? Common.GetValidDate(startDate, "Invalid start date") : DateTime.MinValue;
+            var validEndDate = endDate != null ? Common.GetValidDate(endDate, "Invalid end date") : DateTime.MinValue;
 
             Console.WriteLine("Update Campaign");
             Display.Divider();
