@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
+using System.Threading.Tasks;
 using NConsoler;
 using Xunit;
 
@@ -211,7 +212,7 @@ namespace TestAPIApp.Tests
         }
 
         [Fact]
-        public void PollReport_GivesAUrlThatServesTheReportsRows()
+        public async Task PollReport_GivesAUrlThatServesTheReportsRows()
         {
             var campaign = CreateCampaign("Items " + Guid.NewGuid(), Fabrikam);
             var inside = CreateScheduleItem(campaign, "CPM", "10-03-2011", "20-03-2011", "100", "1000");
@@ -222,7 +223,7 @@ namespace TestAPIApp.Tests
 
             Assert.Contains("Report ready", output);
             var url = output.Split('\n').Single(line => line.StartsWith(report)).Split('\t')[1].Trim();
-            var csv = new HttpClient().GetStringAsync(url).Result;
+            var csv = await new HttpClient().GetStringAsync(url);
             Assert.Contains(inside + ",", csv);
             Assert.DoesNotContain(outside, csv);
         }
