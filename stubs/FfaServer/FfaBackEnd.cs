@@ -191,11 +191,11 @@ namespace FfaServer
         public CreateSitesResponse CreateSites(CreateSitesRequest request, Session session)
         {
             var sites = request.Sites ?? new SiteDto[0];
-            Func<SiteDto, SeedPublisher> publisherOf = site => _seed.Publishers.FirstOrDefault(
-                p => p.Id == (site.PublisherId != Guid.Empty ? site.PublisherId : request.PublisherId));
+            Func<SiteDto, Guid> publisherIdOf = site => site.PublisherId != Guid.Empty ? site.PublisherId : request.PublisherId;
+            Func<SiteDto, SeedPublisher> publisherOf = site => _seed.Publishers.FirstOrDefault(p => p.Id == publisherIdOf(site));
             ThrowBatchErrors(sites.Select((site, index) =>
                 string.IsNullOrWhiteSpace(site.Name) ? BatchError(index, "InvalidName", "A site needs a name.")
-                : publisherOf(site) == null ? BatchError(index, "InvalidPublisherId", "No publisher with id " + request.PublisherId + ".")
+                : publisherOf(site) == null ? BatchError(index, "InvalidPublisherId", "No publisher with id " + publisherIdOf(site) + ".")
                 : null));
 
             var ids = sites.Select(site =>
