@@ -1,7 +1,8 @@
 // A stand-in for the FFA web services v4 back end: OrganizationService.svc, CampaignService.svc and
-// ReportService.svc as SOAP 1.1 over http on this machine, with HTTP Basic sign-in, seeded from
+// ReportService.svc as SOAP 1.1 over https on this machine, with HTTP Basic sign-in, seeded from
 // seed.json and keeping what is created in memory while it runs. Start: dotnet run --project stubs/FfaServer
-// (listens on http://localhost:8733, the serviceurl of src/App.config; --urls moves it).
+// (listens on https://localhost:8733 with the ASP.NET Core development certificate, the serviceurl of
+// src/App.config; --urls moves it).
 
 using System;
 using System.Collections.Generic;
@@ -36,7 +37,7 @@ namespace FfaServer
             var builder = WebApplication.CreateBuilder(args);
             if (builder.Configuration["urls"] == null)
             {
-                builder.WebHost.UseUrls("http://localhost:8733");
+                builder.WebHost.UseUrls("https://localhost:8733");
             }
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
 

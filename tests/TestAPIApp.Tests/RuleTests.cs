@@ -160,6 +160,16 @@ namespace TestAPIApp.Tests
         }
 
         [Fact]
+        public void GetBinding_SendsTheSignInOverHttpsOnly()
+        {
+            var client = new OrganizationServiceClient(Common.GetBinding(), new System.ServiceModel.EndpointAddress("http://localhost:8733/OrganizationService.svc"));
+            client.ClientCredentials.UserName.UserName = "demo";
+            client.ClientCredentials.UserName.Password = "demo-password";
+
+            Assert.Contains("expected 'https'", Assert.Throws<ArgumentException>(() => client.GetAgencyList(new GetAgencyListRequest())).Message);
+        }
+
+        [Fact]
         public void GetContact_NeedsANameAndAnEmailAddress()
         {
             Assert.Equal("ann@example.com", Common.GetContact("Ann", "ann@example.com").Email);

@@ -139,7 +139,7 @@ namespace TestAPIApp
         }
         public static BasicHttpBinding GetBinding()
         {
-            var binding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly);
+            var binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
             binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
             return binding;
         }
