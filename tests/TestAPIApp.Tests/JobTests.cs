@@ -178,6 +178,10 @@ namespace TestAPIApp.Tests
             Assert.Contains("2\tId:" + cpc + "\tBuyType:CPC\tCost:120\tRate:0.3\tVolume:400\tLocation:Home page\tFormat:Leaderboard (728x90)\tSiteId:" + DailyPlanetSite, output);
             Assert.DoesNotContain(cpm, output);
             Assert.Contains("Rate:5", _ffa.Run("GetMediaSchedule", campaign));
+
+            var full = CreateCampaign("Full schedule " + Guid.NewGuid(), Contoso);
+            _ffa.AddScheduleItems(full, DailyPlanetSite, 100);
+            Assert.Contains("Displaying 100 out of 100 items, page 1 of 1", _ffa.Run("GetMediaSchedule", full, "/pagesize:100"));
         }
 
         [Fact]

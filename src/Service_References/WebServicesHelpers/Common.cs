@@ -141,6 +141,8 @@ namespace TestAPIApp
         {
             var binding = new BasicHttpBinding(BasicHttpSecurityMode.Transport);
             binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
+            // Room for a page of 100 items, the largest page that a request may ask for.
+            binding.MaxReceivedMessageSize = binding.MaxBufferSize = 4 * 1024 * 1024;
             return binding;
         }
         public static EndpointAddress GetEndpointAddress(string serviceName)
