@@ -91,7 +91,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (org != null)
+                if (org != null && org.State == CommunicationState.Faulted)
+                    org.Abort();
+                else if (org != null)
                     org.Close();
             }
         }
@@ -175,7 +177,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (org != null)
+                if (org != null && org.State == CommunicationState.Faulted)
+                    org.Abort();
+                else if (org != null)
                     org.Close();
             }
         }
@@ -273,7 +277,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (org != null)
+                if (org != null && org.State == CommunicationState.Faulted)
+                    org.Abort();
+                else if (org != null)
                     org.Close();
             }
         }
@@ -357,7 +363,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (org != null)
+                if (org != null && org.State == CommunicationState.Faulted)
+                    org.Abort();
+                else if (org != null)
                     org.Close();
             }
         }
@@ -441,7 +449,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (org != null)
+                if (org != null && org.State == CommunicationState.Faulted)
+                    org.Abort();
+                else if (org != null)
                     org.Close();
             }
         }
@@ -529,7 +539,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (camp != null)
+                if (camp != null && camp.State == CommunicationState.Faulted)
+                    camp.Abort();
+                else if (camp != null)
                     camp.Close();
             }
         }
@@ -616,7 +628,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (camp != null)
+                if (camp != null && camp.State == CommunicationState.Faulted)
+                    camp.Abort();
+                else if (camp != null)
                     camp.Close();
             }
         }
@@ -810,7 +824,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (camp != null)
+                if (camp != null && camp.State == CommunicationState.Faulted)
+                    camp.Abort();
+                else if (camp != null)
                     camp.Close();
             }
         }
@@ -1070,11 +1086,17 @@ namespace TestAPIApp
                 }
 
                 Display.Errors(response.Errors);
+                Display.BatchErrors(response.BatchErrors);
             }
             catch (FaultException<ServiceFaultBatchDetail> faultEx)
             {
                 Display.Exception(faultEx);
                 Display.BatchErrors(faultEx.Detail.Errors);
+            }
+            catch (FaultException<ServiceFaultDetail> faultEx)
+            {
+                Display.Exception(faultEx);
+                Display.Errors(faultEx.Detail.Errors);
             }
             catch (Exception ex)
             {
@@ -1082,7 +1104,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (camp != null)
+                if (camp != null && camp.State == CommunicationState.Faulted)
+                    camp.Abort();
+                else if (camp != null)
                     camp.Close();
             }
         }
@@ -1182,7 +1206,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (camp != null)
+                if (camp != null && camp.State == CommunicationState.Faulted)
+                    camp.Abort();
+                else if (camp != null)
                     camp.Close();
             }
         }
@@ -1308,7 +1334,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (camp != null)
+                if (camp != null && camp.State == CommunicationState.Faulted)
+                    camp.Abort();
+                else if (camp != null)
                     camp.Close();
             }
         }
@@ -1375,6 +1403,13 @@ namespace TestAPIApp
                         scheduleItem = item;
                         break;
                     }
+                    if (i == itemResponse.MediaSchedule.Count() - 1 && itemRequest.Paging.PageNr < itemResponse.PagingInfo.TotalPages)
+                    {
+                        // Not on this page: go on with the next one.
+                        itemRequest.Paging.PageNr++;
+                        itemResponse = camp.GetMediaSchedule(itemRequest);
+                        i = -1;
+                    }
                 }
 
                 if (scheduleItem == null)
@@ -1440,6 +1475,7 @@ namespace TestAPIApp
                 }
 
                 Display.Errors(response.Errors);
+                Display.BatchErrors(response.BatchErrors);
             }
             catch (FaultException<ServiceFaultBatchDetail> faultEx)
             {
@@ -1457,7 +1493,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (camp != null)
+                if (camp != null && camp.State == CommunicationState.Faulted)
+                    camp.Abort();
+                else if (camp != null)
                     camp.Close();
             }
         }
@@ -1541,7 +1579,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (report != null)
+                if (report != null && report.State == CommunicationState.Faulted)
+                    report.Abort();
+                else if (report != null)
                     report.Close();
             }
         }
@@ -1607,7 +1647,9 @@ namespace TestAPIApp
             }
             finally
             {
-                if (report != null)
+                if (report != null && report.State == CommunicationState.Faulted)
+                    report.Abort();
+                else if (report != null)
                     report.Close();
             }
         }
