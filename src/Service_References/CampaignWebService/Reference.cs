@@ -19,25 +19,25 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="GetMediaScheduleResponse", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="GetMediaScheduleResponse", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class GetMediaScheduleResponse {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public BatchError[] BatchErrors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public Error[] Errors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public PagingInfo PagingInfo;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public int QuotaUsed;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=0)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=0)]
         public ScheduleItemDto[] MediaSchedule;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=1)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=1)]
         public decimal TotalSpend;
         
         public GetMediaScheduleResponse() {
@@ -56,16 +56,16 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="CreateScheduleItemsRequest", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="CreateScheduleItemsRequest", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class CreateScheduleItemsRequest {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public System.Guid DevToken;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=0)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=0)]
         public System.Guid CampaignId;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=1)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=1)]
         public ScheduleItemDto[] ScheduleItems;
         
         public CreateScheduleItemsRequest() {
@@ -81,19 +81,19 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="CreateScheduleItemsResponse", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="CreateScheduleItemsResponse", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class CreateScheduleItemsResponse {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public BatchError[] BatchErrors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public Error[] Errors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public int QuotaUsed;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=0)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=0)]
         public System.Guid[] ScheduleItemIds;
         
         public CreateScheduleItemsResponse() {
@@ -110,18 +110,18 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="UpdateScheduleItemsRequest", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="UpdateScheduleItemsRequest", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class UpdateScheduleItemsRequest {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public System.Guid DevToken;
         
 
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=0)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=0)]
         public System.Guid CampaignId;
         
 
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=1)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=1)]
         public ScheduleItemDto[] ScheduleItems;
         
         public UpdateScheduleItemsRequest() {
@@ -137,16 +137,16 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="UpdateScheduleItemsResponse", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="UpdateScheduleItemsResponse", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class UpdateScheduleItemsResponse {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public BatchError[] BatchErrors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public Error[] Errors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public int QuotaUsed;
         
         public UpdateScheduleItemsResponse() {
@@ -162,13 +162,13 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="RemoveScheduleItemsRequest", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="RemoveScheduleItemsRequest", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class RemoveScheduleItemsRequest {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public System.Guid DevToken;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=0)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=0)]
         public System.Guid[] ScheduleItemIds;
         
         public RemoveScheduleItemsRequest() {
@@ -183,16 +183,16 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="RemoveScheduleItemsResponse", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="RemoveScheduleItemsResponse", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class RemoveScheduleItemsResponse {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public BatchError[] BatchErrors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public Error[] Errors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public int QuotaUsed;
         
         public RemoveScheduleItemsResponse() {

@@ -18,22 +18,22 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="CreateReportRequest", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="CreateReportRequest", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class CreateReportRequest {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public System.Guid DevToken;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=0)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=0)]
         public System.Guid CampaignId;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=1)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=1)]
         public DateFilter DateFilter;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=2)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=2)]
         public string ReportTemplate;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=3)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=3)]
         public string ReportTitle;
         
         public CreateReportRequest() {
@@ -51,19 +51,19 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="CreateReportResponse", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="CreateReportResponse", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class CreateReportResponse {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public BatchError[] BatchErrors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public Error[] Errors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public int QuotaUsed;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=0)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=0)]
         public System.Guid ReportId;
         
         public CreateReportResponse() {
@@ -80,13 +80,13 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="PollReportRequest", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="PollReportRequest", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class PollReportRequest {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public System.Guid DevToken;
 
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=0)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=0)]
         public System.Guid ReportId;
         
         public PollReportRequest() {
@@ -101,26 +101,26 @@ namespace TestAPIApp {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
     [DebuggerStepThroughAttribute()]
 
-    [MessageContractAttribute(WrapperName="PollReportResponse", WrapperNamespace="http://api.example/services/v4/", IsWrapped=true)]
+    [MessageContractAttribute(WrapperName="PollReportResponse", WrapperNamespace="http://ffa.jaldavik.com/services/v4/", IsWrapped=true)]
     public class PollReportResponse {
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public BatchError[] BatchErrors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
 
         public Error[] Errors;
         
-        [MessageHeaderAttribute(Namespace="http://api.example/services/v4/")]
+        [MessageHeaderAttribute(Namespace="http://ffa.jaldavik.com/services/v4/")]
         public int QuotaUsed;
         
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=0)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=0)]
         public string DownloadURL;
 
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=1)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=1)]
         public System.Guid ReportId;
 
-        [MessageBodyMemberAttribute(Namespace="http://api.example/services/v4/", Order=2)]
+        [MessageBodyMemberAttribute(Namespace="http://ffa.jaldavik.com/services/v4/", Order=2)]
         public ReportStatus ReportStatus;
         
         public PollReportResponse() {
