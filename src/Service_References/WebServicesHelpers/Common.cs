@@ -91,16 +91,16 @@ namespace TestAPIApp
         }
         public static DateTime GetValidDate(string value, string error)
         {
-            DateTime id = DateTime.MinValue;
+            DateTime date = DateTime.MinValue;
             if (value == null)
             {
                 throw new ArgumentNullException(error);
             }
-            if (! DateTime.TryParseExact(value, "d-M-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out id))
+            if (! DateTime.TryParseExact(value, "d-M-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
             {
                 throw new ArgumentException(error);
             }
-            return id;
+            return date;
         }
         public static decimal GetValidDecimal(string value, string error)
         {
