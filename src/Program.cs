@@ -593,7 +593,7 @@ namespace TestAPIApp
                 var request = new GetCampaignsByIdsRequest
                                   {
                                       DevToken = devToken,
-                                      CampaignIds = campIds.ToArray()
+                                      CampaignIds = campIds
                                   };
 
                 var response = camp.GetCampaignsByIds(request);
